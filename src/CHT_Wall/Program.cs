@@ -271,25 +271,25 @@ namespace CHT_Wall
         {
             try
             {
-                int topBarHight = 52;
+                int topBarHeight = 52;
                 int bottomBarHeight = 52;
                 int w65xVersion = (int)Registry.GetValue("HKEY_CURRENT_USER\\Software\\HTC\\Manila", "CHTI.WinMo6.5.x", 0);
                 if (w65xVersion > 0)
                 {
-                    topBarHight = 36;
+                    topBarHeight = 36;
                     bottomBarHeight = 68;
                 }
                 string cachedFilesPath = "\\Windows\\";
                 string file1 = cachedFilesPath + "CHT_WallBar1.png";
                 string file2 = cachedFilesPath + "CHT_WallBar2.png";
-                Bitmap wallBar1Image = new Bitmap(screenSize.Width, topBarHight);
+                Bitmap wallBar1Image = new Bitmap(screenSize.Width, topBarHeight);
                 Bitmap wallBar2Image = new Bitmap(screenSize.Width, bottomBarHeight);
                 Graphics wallBar1Graphic = Graphics.FromImage(wallBar1Image);
                 Graphics wallBar2Graphic = Graphics.FromImage(wallBar2Image);
                 if (sourceWall.Width * 5 != sourceWall.Height * 6)
                 {
                     Resize(ref sourceWall, screenSize.Width, screenSize.Height);
-                    wallBar1Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(0, 0, screenSize.Width, topBarHight), GraphicsUnit.Pixel);
+                    wallBar1Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(0, 0, screenSize.Width, topBarHeight), GraphicsUnit.Pixel);
                     wallBar2Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(0, screenSize.Height - bottomBarHeight, screenSize.Width, bottomBarHeight), GraphicsUnit.Pixel);
                 }
                 else
@@ -303,7 +303,7 @@ namespace CHT_Wall
                     {
                         leftOffset = (screenSize.Width * (defaultPage - 1)) / (numPages - 1);
                     }
-                    wallBar1Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(leftOffset, 0, screenSize.Width, topBarHight), GraphicsUnit.Pixel);
+                    wallBar1Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(leftOffset, 0, screenSize.Width, topBarHeight), GraphicsUnit.Pixel);
                     wallBar2Graphic.DrawImage(sourceWall, 0, 0, new Rectangle(leftOffset, screenSize.Height - bottomBarHeight, screenSize.Width, bottomBarHeight), GraphicsUnit.Pixel);
                 }
 
@@ -364,8 +364,8 @@ namespace CHT_Wall
                 }
                 wallName = wallName.Replace("\\\\", "\\");
                 FileInfo fileInfo = new FileInfo(wallName);
-                string fileDirt = fileInfo.DirectoryName;
-                DirectoryInfo directoryInfo = new DirectoryInfo(fileDirt);
+                string wallFolder = fileInfo.DirectoryName;
+                DirectoryInfo directoryInfo = new DirectoryInfo(wallFolder);
                 if (directoryInfo.Exists == false)
                 {
                     directoryInfo = new DirectoryInfo(Registry.GetValue("HKEY_CURRENT_USER\\Software\\HTC\\Manila", "WallpaperFolder", "\\My Documents\\My Wallpapers").ToString());
@@ -373,12 +373,12 @@ namespace CHT_Wall
                     {
                         return;
                     }
-                    fileDirt = directoryInfo.FullName;
+                    wallFolder = directoryInfo.FullName;
                 }
                 ArrayList fileNamesList = new ArrayList();
-                fileNamesList.AddRange(findFiles(fileDirt, "*.png"));
-                fileNamesList.AddRange(findFiles(fileDirt, "*.jpg"));
-                fileNamesList.AddRange(findFiles(fileDirt, "*.jpeg"));
+                fileNamesList.AddRange(findFiles(wallFolder, "*.png"));
+                fileNamesList.AddRange(findFiles(wallFolder, "*.jpg"));
+                fileNamesList.AddRange(findFiles(wallFolder, "*.jpeg"));
                 fileNamesList.Sort();
                 string[] fileNames = (string[])fileNamesList.ToArray(typeof(string));
 
