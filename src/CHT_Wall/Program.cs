@@ -236,19 +236,15 @@ namespace CHT_Wall
                 if (bitmap.Width < bitmap.Height || bitmap.Width * 5 == bitmap.Height * 6)
                 {
                     //*** Use direct ratios
-                    lnPercent = (decimal)lnWidth / (decimal)bitmap.Width;
+                    lnPercent = (decimal)lnWidth / bitmap.Width;
                     lnNewWidth = lnWidth;
-
-                    var lnTemp = bitmap.Height * lnPercent;
-                    lnNewHeight = (int)lnTemp;
+                    lnNewHeight = (int)(bitmap.Height * lnPercent);
                 }
                 else
                 {
-                    lnPercent = (decimal)lnHeight / (decimal)bitmap.Height;
+                    lnPercent = (decimal)lnHeight / bitmap.Height;
                     lnNewHeight = lnHeight; // Always!!
-
-                    var lnTemp = bitmap.Width * lnPercent;
-                    lnNewWidth = (int)lnTemp;
+                    lnNewWidth = (int)(bitmap.Width * lnPercent);
                 }
 
                 bitmapOut = new Bitmap(lnNewWidth, lnNewHeight);
